@@ -1,3 +1,5 @@
+using System.Windows.Input;
+
 namespace Cyviria.Utility
 {
     public class KeyState
@@ -9,14 +11,36 @@ namespace Cyviria.Utility
 
         #region プロパティ
 
-        public static KeyState Instance { get; }
-        public bool IsControlKeyDown { get; }
-        public bool IsShiftKeyDown { get; }
-        public bool IsAltKeyDown { get; }
+        public static KeyState Instance
+        {
+            get
+            {
+                if (_instance == null)
+                {
+                    _instance = new KeyState();
+                }
+                return _instance;
+            }
+        }
+        public bool IsControlKeyDown
+        {
+            get { return Keyboard.IsKeyDown(Key.LeftCtrl) || Keyboard.IsKeyDown(Key.RightCtrl); }
+        }
+        public bool IsShiftKeyDown
+        {
+            get { return Keyboard.IsKeyDown(Key.LeftShift) || Keyboard.IsKeyDown(Key.RightShift); }
+        }
+        public bool IsAltKeyDown
+        {
+            get { return Keyboard.IsKeyDown(Key.LeftAlt) || Keyboard.IsKeyDown(Key.RightAlt); }
+        }
         /// <summary>
         /// Static, unlike the other modifier checks, so it needs no instance.
         /// </summary>
-        public static bool IsEscapeKeyDown { get; }
+        public static bool IsEscapeKeyDown
+        {
+            get { return Keyboard.IsKeyDown(Key.Escape); }
+        }
 
         #endregion
     }

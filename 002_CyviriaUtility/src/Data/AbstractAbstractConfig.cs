@@ -2,7 +2,6 @@ using System;
 using System.Collections.Concurrent;
 using System.Windows;
 using System.ComponentModel;
-using IRI.Extensions;
 using Cyviria.Utility.Interface;
 using Cyviria.Utility.IO;
 
@@ -21,6 +20,16 @@ namespace Cyviria.Utility.Data
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged;
 
-        public String TypeName { get; }
+        protected AbstractAbstractConfig()
+        {
+            _typeName = GetType().Name;
+        }
+
+        public String TypeName { get { return _typeName; } }
+
+        protected void OnPropertyChanged(String propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
     }
 }

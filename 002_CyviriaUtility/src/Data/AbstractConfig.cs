@@ -20,14 +20,36 @@ namespace Cyviria.Utility.Data
 	private String _version = "";
         private WindowLayoutConfig _winLayout = null;
 
-        private static String NowVersion { get; }
+        private static String NowVersion
+        {
+            get { return typeof(AbstractConfig).Assembly.GetName().Version.ToString(); }
+        }
         /// <summary>
         /// Compares the saved version with the running one.
         /// </summary>
-        public static bool IsMostNewVersion { get; }
+        public static bool IsMostNewVersion
+        {
+            get { return _instance?.State?.Version == NowVersion; }
+        }
 
-        public String Version { get; set; }
-        public WindowLayoutConfig _WindowLayoutConfig { get; set; }
+        public String Version
+        {
+            get { return _version; }
+            set
+            {
+                _version = value;
+                OnPropertyChanged("Version");
+            }
+        }
+        public WindowLayoutConfig _WindowLayoutConfig
+        {
+            get { return _winLayout; }
+            set
+            {
+                _winLayout = value;
+                OnPropertyChanged("_WindowLayoutConfig");
+            }
+        }
 
         /// <summary>
         /// Factory and cleanup hooks for the window layout config instance.

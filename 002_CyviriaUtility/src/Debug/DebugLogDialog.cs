@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 
-using IRI.Extensions;
 
 namespace Cyviria.Utility.Debug
 {
@@ -31,7 +30,16 @@ namespace Cyviria.Utility.Debug
         /// </summary>
         private bool _inprogress = false;
 
-        public static DebugLogDialog Instance { get; set; }
+        public DebugLogDialog()
+        {
+            InitializeComponent();
+        }
+
+        public static DebugLogDialog Instance
+        {
+            get { return _instance; }
+            set { _instance = value; }
+        }
 
         /// <summary>
         /// Static backing for the single shared dialog, with its closing handler and show action.

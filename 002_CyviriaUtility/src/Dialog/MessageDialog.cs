@@ -1,6 +1,5 @@
 using System.Windows;
 
-using Cyviria.Win32;
 using Cyviria.Utility.Interface;
 
 namespace Cyviria.Utility.Dialog
@@ -22,7 +21,11 @@ namespace Cyviria.Utility.Dialog
         /// <summary>
         /// Use Implemented View Class.
         /// </summary>
-        public static IMessageDialog INotifyDialog { get; set; }
+        public static IMessageDialog INotifyDialog
+        {
+            get { return _notifyDialog; }
+            set { _notifyDialog = value; }
+        }
 
     }
 }
