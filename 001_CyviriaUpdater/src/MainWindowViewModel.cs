@@ -7,7 +7,6 @@ using System.IO;
 
 using Cyviria.Utility;
 using MvvmBase;
-using PixelMaster.Zoom.Utility;
 using System.ComponentModel;
 using System.Threading;
 
