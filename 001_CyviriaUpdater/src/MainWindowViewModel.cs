@@ -186,7 +186,7 @@ namespace Cyviria.Updater
             }
             else
             {
-                Info = Resouces.ResPMZoom.Msg_Canceled;
+                Info = Resouces.ResPMZoom.Msg_Done;
                 CancelBtnEnabled = false;
 
                 //アプリケーションシャットダウン
