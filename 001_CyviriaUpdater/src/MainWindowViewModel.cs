@@ -28,6 +28,7 @@ namespace Cyviria.Updater
                     if (System.Windows.MessageBox.Show(Resouces.ResPMZoom.Msg_Ask_Download,Resouces.ResPMZoom.Notice,MessageBoxButton.YesNo) == MessageBoxResult.No)
                     {
                         System.Windows.Application.Current.Shutdown();
+                        return;
                     }
                     DownLoadMSI(preCheck);
                 }
