@@ -35,6 +35,7 @@ namespace Cyviria.Updater
                             //プレチェックじゃなかったらアップデートを促す
                             System.Windows.MessageBox.Show(Updater.Resouces.ResPMZoom.Msg_Done);
                             this.Close();
+                            return;
                         }
                         //パラメータの言語を参照
                         try
