@@ -11,7 +11,7 @@ namespace Cyviria.Updater
     /// </summary>
     public partial class MainWindow : Cyviria.Control.Resources.CyviriaMainWindow
     {
-        private MainWindowViewModel _view = null;
+        private MainWindowViewModel _viewModel = null;
 
         public MainWindow()
         {
@@ -45,8 +45,8 @@ namespace Cyviria.Updater
                             Resouces.ResPMZoom.Culture = CultureInfo.GetCultureInfo(arg[2]);
                         }
                         catch { ; }
-                        _view = new MainWindowViewModel(arg[1], preCheck);
-                        this.DataContext = _view;
+                        _viewModel = new MainWindowViewModel(arg[1], preCheck);
+                        this.DataContext = _viewModel;
                     }
                     else
                     {
@@ -55,11 +55,11 @@ namespace Cyviria.Updater
 #else
 
                     //デバック用コマンドライン
-                    _view = new MainWindowViewModel(
+                    _viewModel = new MainWindowViewModel(
                         "3.0.0.0",
                         false
                         );
-                    this.DataContext = _view;
+                    this.DataContext = _viewModel;
 #endif
                 };
             }
