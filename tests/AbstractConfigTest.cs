@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using Cyviria.Utility.Data;
 using Cyviria.Utility.IO;
 using Xunit;
@@ -12,7 +11,7 @@ namespace Cyviria.Tests
         {
             var config = new AbstractConfig();
             string changed = null;
-            ((INotifyPropertyChanged)config).PropertyChanged += (s, e) => changed = e.PropertyName;
+            config.PropertyChanged += (s, e) => changed = e.PropertyName;
 
             config.Version = "1.0.0.0";
 
